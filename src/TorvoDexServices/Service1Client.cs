@@ -1,4 +1,5 @@
 namespace EarnCal.TorvoDexServices {
+    using CompositeType = EarnCal.EarnCalStaging.CompositeType;
 
     /// <summary>
     /// Represents a proxy for the WCF Service 'Service1'.
