@@ -33,7 +33,7 @@ namespace System.Windows.Controls
 
     public class TextBox : Control
     {
-        public string Text { get; set; }
+        public string Text { get; set; } = "";
 
         public event KeyEventHandler KeyDown;
 
