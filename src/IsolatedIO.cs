@@ -1,5 +1,7 @@
 namespace EarnCal
 {
+    using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.IO.IsolatedStorage;
 
@@ -23,6 +25,28 @@ namespace EarnCal
                     writer.Write(text);
                 }
             }
+        }
+
+        /// <summary>
+        /// Reads back every text that WriteToIsolated saved, in the order of their keys.
+        /// </summary>
+        public List<string> ReadFromIsolated()
+        {
+            var texts = new List<string>();
+            using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForAssembly())
+            {
+                store.CreateDirectory(Folder);
+                string[] keys = store.GetFileNames(Path.Combine(Folder, "*"));
+                Array.Sort(keys);
+                foreach (string key in keys)
+                {
+                    using (var reader = new StreamReader(store.OpenFile(Path.Combine(Folder, key), FileMode.Open)))
+                    {
+                        texts.Add(reader.ReadToEnd());
+                    }
+                }
+            }
+            return texts;
         }
     }
 }

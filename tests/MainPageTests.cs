@@ -1,5 +1,6 @@
 namespace EarnCal.Tests
 {
+    using System;
     using System.Windows;
     using System.Windows.Input;
     using Xunit;
@@ -30,10 +31,10 @@ namespace EarnCal.Tests
                 Page.button1.PerformClick();
             }));
 
-            Assert.Equal("Jan 20, 2027", Page.txtEarningsDate.Text);
+            Assert.Equal("1/20/2027", Page.txtEarningsDate.Text);
             Assert.Equal("Before Markets Open", Page.txtEarningsTime.Text);
-            Assert.Equal("Feb 9, 2027", Page.txtExDivDate.Text);
-            Assert.Equal("Mar 10, 2027", Page.txtPayDate.Text);
+            Assert.Equal("2/9/2027", Page.txtExDivDate.Text);
+            Assert.Equal("3/10/2027", Page.txtPayDate.Text);
             Assert.Equal("IBM", Page.hyperLinkMoreInfo.Content);
             Assert.Equal(Visibility.Visible, Page.txtEarningsDate.Visibility);
             Assert.Equal(Visibility.Visible, Page.btnSave.Visibility);
@@ -41,10 +42,10 @@ namespace EarnCal.Tests
         }
 
         [Theory]
-        [InlineData("msft", "Jan 27, 2027", "After Markets Close", "Feb 18, 2027", "Mar 12, 2027")]
-        [InlineData("ge", "Jan 21, 2027", "During Trading Hours", "Mar 6, 2027", "Apr 24, 2027")]
-        [InlineData("aapl", "Jan 28, 2027", "After Markets Close", "Feb 8, 2027", "Feb 11, 2027")]
-        [InlineData("amzn", "Feb 4, 2027", "Earnings Release Timing Unknown", "N/A", "N/A")]
+        [InlineData("msft", "1/27/2027", "After Markets Close", "2/18/2027", "3/12/2027")]
+        [InlineData("ge", "1/21/2027", "During Trading Hours", "3/6/2027", "4/24/2027")]
+        [InlineData("aapl", "1/28/2027", "After Markets Close", "2/8/2027", "2/11/2027")]
+        [InlineData("amzn", "2/4/2027", "Earnings Release Timing Unknown", "N/A", "N/A")]
         public void LookupReadsEachWayTheSitesWriteIt(string symbol, string date, string timing, string exDividend, string pay)
         {
             phone.Do(() =>
@@ -78,6 +79,29 @@ namespace EarnCal.Tests
             Assert.Equal("Sorry, No Data found for " + symbol.ToUpper(), said);
             Assert.Equal(Visibility.Collapsed, Page.txtEarningsDate.Visibility);
             Assert.Equal(Visibility.Collapsed, Page.hyperLinkMoreInfo.Visibility);
+        }
+
+        [Fact]
+        public void MoreInfoShowsTheQuoteAddress()
+        {
+            phone.Do(() =>
+            {
+                Page.strStockTickerInput.Text = "msft";
+                Page.button1.PerformClick();
+            });
+            phone.Do(() => Page.hyperLinkMoreInfo.PerformClick());
+
+            Assert.Equal(new Uri("http://m.yahoo.com/w/yfinance/quote/MSFT"), phone.Page<StockDetails>().webBrowser1.Source);
+        }
+
+        [Fact]
+        public void FeedbackComposesMailToSupport()
+        {
+            phone.Do(() => Page.ApplicationBar.MenuItems[1].PerformClick());
+            var about = phone.Page<About>();
+
+            Assert.Equal("To: support@app.example" + Environment.NewLine + "Subject: Stock Earnings Date Feedback",
+                phone.Do(() => about.btnfeedback.PerformClick()));
         }
     }
 }

@@ -46,7 +46,7 @@ namespace EarnCal.Tests
                 said = phone.Do(() => main.button2.PerformClick(), "Reminder Sent");
             }
 
-            Assert.Contains("Reminder to me@example.com: IBM reports earnings on Jan 20, 2027 (timing B)", said);
+            Assert.Contains("Reminder to me@example.com: IBM reports earnings on 1/20/2027 (timing B)", said);
             Assert.EndsWith("Reminder Sent to me@example.com", said);
             phone.Do(() => main.ApplicationBar.MenuItems[0].PerformClick());
             Assert.Equal("me@example.com", phone.Page<Configure>().txtEmail.Text);
