@@ -1,5 +1,6 @@
 // Stands in for the phone's UI thread: one thread on which the pages run, and on which the
-// downloads' and the service's completions arrive, as the phone raises them there.
+// downloads' completions arrive, as the phone raises them there. (Mono's WCF client raises the
+// reminder service's completion on a worker thread instead.)
 namespace System.Windows.Threading
 {
     using System.Collections.Concurrent;
