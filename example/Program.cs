@@ -96,11 +96,12 @@ namespace Example
         static object Control(PhoneApplicationPage page, string name)
         {
             FieldInfo field = page.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-            if (field == null || !(field.GetValue(page) is UIElement))
+            object control = field == null ? null : field.GetValue(page);
+            if (!(control is UIElement))
             {
                 throw new ArgumentException("no control named " + name + " on " + page.GetType().Name);
             }
-            return field.GetValue(page);
+            return control;
         }
 
         static void Show(PhoneApplicationPage page)

@@ -26,11 +26,7 @@ namespace EarnCal.Tests
         public void SavedLookupIsListedOnceAndOpensItsQuote()
         {
             var main = phone.Page<MainPage>();
-            phone.Do(() =>
-            {
-                main.strStockTickerInput.Text = "ibm";
-                main.button1.PerformClick();
-            });
+            phone.LookUp("ibm");
             phone.Do(() => main.btnSave.PerformClick());
             phone.Do(() => main.btnSave.PerformClick());
             phone.Do(() => main.btnGetFaves.PerformClick());

@@ -25,11 +25,7 @@ namespace EarnCal.Tests
         [Fact]
         public void LookupShowsEarningsAndDividendDates()
         {
-            Assert.Equal("", phone.Do(() =>
-            {
-                Page.strStockTickerInput.Text = " ibm ";
-                Page.button1.PerformClick();
-            }));
+            Assert.Equal("", phone.LookUp(" ibm "));
 
             Assert.Equal("1/20/2027", Page.txtEarningsDate.Text);
             Assert.Equal("Before Markets Open", Page.txtEarningsTime.Text);
@@ -64,19 +60,9 @@ namespace EarnCal.Tests
         [InlineData("zzzz")]
         public void SymbolWithoutDateFindsNoData(string symbol)
         {
-            phone.Do(() =>
-            {
-                Page.strStockTickerInput.Text = "ibm";
-                Page.button1.PerformClick();
-            });
+            phone.LookUp("ibm");
 
-            string said = phone.Do(() =>
-            {
-                Page.strStockTickerInput.Text = symbol;
-                Page.button1.PerformClick();
-            });
-
-            Assert.Equal("Sorry, No Data found for " + symbol.ToUpper(), said);
+            Assert.Equal("Sorry, No Data found for " + symbol.ToUpper(), phone.LookUp(symbol));
             Assert.Equal(Visibility.Collapsed, Page.txtEarningsDate.Visibility);
             Assert.Equal(Visibility.Collapsed, Page.hyperLinkMoreInfo.Visibility);
         }
@@ -84,11 +70,7 @@ namespace EarnCal.Tests
         [Fact]
         public void MoreInfoShowsTheQuoteAddress()
         {
-            phone.Do(() =>
-            {
-                Page.strStockTickerInput.Text = "msft";
-                Page.button1.PerformClick();
-            });
+            phone.LookUp("msft");
             phone.Do(() => Page.hyperLinkMoreInfo.PerformClick());
 
             Assert.Equal(new Uri("http://m.yahoo.com/w/yfinance/quote/MSFT"), phone.Page<StockDetails>().webBrowser1.Source);

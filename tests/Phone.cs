@@ -44,6 +44,19 @@ namespace EarnCal.Tests
         }
 
         /// <summary>
+        /// Types the symbol into the main page's box and taps Go; returns what the app said.
+        /// </summary>
+        public string LookUp(string symbol)
+        {
+            var page = Page<MainPage>();
+            return Do(() =>
+            {
+                page.strStockTickerInput.Text = symbol;
+                page.button1.PerformClick();
+            });
+        }
+
+        /// <summary>
         /// Runs the step on the UI thread until what it started is done, and returns what the app
         /// wrote meanwhile (its message boxes and composed mail). Given until, it also waits up to
         /// 30 seconds for that text: Mono raises the service's completion on a worker thread.

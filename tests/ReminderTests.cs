@@ -17,15 +17,6 @@ namespace EarnCal.Tests
             settings.Save();
         }
 
-        void LookUp(MainPage page, string symbol)
-        {
-            phone.Do(() =>
-            {
-                page.strStockTickerInput.Text = symbol;
-                page.button1.PerformClick();
-            });
-        }
-
         [Fact]
         public void ReminderGoesToTheEmailSavedOnConfigure()
         {
@@ -39,7 +30,7 @@ namespace EarnCal.Tests
             });
             Assert.Same(main, phone.App.RootFrame.Content);
 
-            LookUp(main, "ibm");
+            phone.LookUp("ibm");
             string said;
             using (ServiceHost service = ReminderService.Open())
             {
@@ -66,7 +57,7 @@ namespace EarnCal.Tests
         {
             settings["email"] = "me@example.com";
             var main = phone.Page<MainPage>();
-            LookUp(main, "ibm");
+            phone.LookUp("ibm");
 
             Assert.Equal("Reminder not sent, Error occurred. Contact support at support@app.example",
                 phone.Do(() => main.button2.PerformClick(), "Reminder"));
