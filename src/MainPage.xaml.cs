@@ -87,18 +87,17 @@ namespace EarnCal
         }
 
         /// <summary>
-        /// Handles the earnings page download. It reads the symbol from the input box again when
-        /// the reply arrives, so text edited meanwhile gets labelled with the new symbol.
+        /// Handles the earnings page download. It labels the result with the symbol that the
+        /// download was started for, even if the input box was edited meanwhile.
         /// </summary>
         public void loadDataCallbackEW(object sender, DownloadStringCompletedEventArgs e)
         {
             
-            txtTempSymbol = strStockTickerInput.Text.Trim().ToUpper();
+            txtTempSymbol = (string)e.UserState;
             
             try
             {
-                // A cancelled or failed download changes nothing on screen, and no message is
-                // shown.
+                // A cancelled or failed download hides the last result and says no data was found.
                 if (!e.Cancelled && e.Error == null)
                 {
                     string xmlResult = e.Result;
@@ -191,7 +190,11 @@ namespace EarnCal
 
                    
                 }
-                
+                else
+                {
+                    MessageBox.Show("Sorry, No Data found for " + txtTempSymbol);
+                    MakeEverythingInvisible();
+                }
             
             }
             catch (Exception)
@@ -210,7 +213,7 @@ namespace EarnCal
         public void loadDataCallbackDD(object sender, DownloadStringCompletedEventArgs e)
         {
 
-            txtTempSymbol = strStockTickerInput.Text.Trim().ToUpper();
+            txtTempSymbol = (string)e.UserState;
 
             try
             {
@@ -254,6 +257,11 @@ namespace EarnCal
                     txtPayDate.Text = str1ExDiv.Trim();
                     
                                 
+                }
+                else
+                {
+                    txtPayDate.Text = "N/A";
+                    txtExDivDate.Text = "N/A";
                 }
 
 
@@ -353,6 +361,7 @@ namespace EarnCal
 
         void eclient_SendEarningsReleaseReminderCompleted(object sender, TorvoDexServices.SendEarningsReleaseReminderCompletedEventArgs e)
         {
+            ((TorvoDexServices.Service1Client)sender).CloseAsync();
             if ((null != e.Error))
             {
                 MessageBox.Show("Reminder not sent, Error occurred. Contact support at support@app.example");
@@ -405,12 +414,12 @@ namespace EarnCal
                     var earningWhispersUrlString = "http://earningswhispers.com/stocks.asp?symbol=" + strStockTickerInput.Text.Trim().ToUpper();
                     WebClient wcEW = new WebClient();
                     wcEW.DownloadStringCompleted += new DownloadStringCompletedEventHandler(loadDataCallbackEW);
-                    wcEW.DownloadStringAsync(new Uri(earningWhispersUrlString));
+                    wcEW.DownloadStringAsync(new Uri(earningWhispersUrlString), strStockTickerInput.Text.Trim().ToUpper());
 
                     var dividataUrlString = "http://dividata.com/stock/" + strStockTickerInput.Text.Trim().ToUpper();
                     WebClient wcDD = new WebClient();
                     wcDD.DownloadStringCompleted += new DownloadStringCompletedEventHandler(loadDataCallbackDD);
-                    wcDD.DownloadStringAsync(new Uri(dividataUrlString));
+                    wcDD.DownloadStringAsync(new Uri(dividataUrlString), strStockTickerInput.Text.Trim().ToUpper());
 
                 }
                 else

@@ -1,6 +1,7 @@
 namespace EarnCal.Tests
 {
     using System;
+    using System.Net;
     using System.Windows;
     using System.Windows.Input;
     using Xunit;
@@ -65,6 +66,39 @@ namespace EarnCal.Tests
             Assert.Equal("Sorry, No Data found for " + symbol.ToUpper(), phone.LookUp(symbol));
             Assert.Equal(Visibility.Collapsed, Page.txtEarningsDate.Visibility);
             Assert.Equal(Visibility.Collapsed, Page.hyperLinkMoreInfo.Visibility);
+        }
+
+        [Fact]
+        public void LookupKeepsItsSymbolWhenTheBoxIsEditedMeanwhile()
+        {
+            phone.Do(() =>
+            {
+                Page.strStockTickerInput.Text = "ibm";
+                Page.button1.PerformClick();
+                Page.strStockTickerInput.Text = "msft";
+            });
+
+            Assert.Equal("IBM", Page.hyperLinkMoreInfo.Content);
+            Assert.Equal("http://m.yahoo.com/w/yfinance/quote/IBM", Page.hyperLinkMoreInfo.Tag);
+        }
+
+        [Fact]
+        public void FailedDownloadsLeaveNothingOfTheLastLookup()
+        {
+            phone.LookUp("ibm");
+            IWebProxy sites = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1", true);
+            try
+            {
+                Assert.Equal("Sorry, No Data found for MSFT", phone.LookUp("msft"));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = sites;
+            }
+
+            Assert.Equal(Visibility.Collapsed, Page.btnSave.Visibility);
+            Assert.Equal(new[] { "N/A", "N/A" }, new[] { Page.txtExDivDate.Text, Page.txtPayDate.Text });
         }
 
         [Fact]
